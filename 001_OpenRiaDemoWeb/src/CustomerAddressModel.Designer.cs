@@ -119,7 +119,7 @@ namespace OpenRiaDemo.Web
         }
         private long _ID;
         #endregion
-        #region Metadata
+        #region Primitive Properties
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -143,7 +143,7 @@ namespace OpenRiaDemo.Web
         #endregion
     
     
-        #region Metadata
+        #region Primitive Properties
     
         /// <summary>
         /// No Metadata Documentation available.
